@@ -74,13 +74,13 @@ namespace CocoDictBuilder
             fileNameWithoutExtension += ".dat";
             if (string.IsNullOrEmpty(this.outputText.Text))
             {
-                this.outputFilePath = Path.GetDirectoryName(this.dictText.Text) + "\\" + fileNameWithoutExtension;
+                this.outputFilePath = Path.Combine(Path.GetDirectoryName(this.dictText.Text), fileNameWithoutExtension);
             }
             else
             {
-                this.outputFilePath = this.outputText.Text + "\\" + fileNameWithoutExtension;
+                this.outputFilePath = Path.Combine(this.outputText.Text, fileNameWithoutExtension);
             }
-            string str = Environment.CurrentDirectory + "\\data\\valid_utf16.txt";
+            string str = Path.Combine(Environment.CurrentDirectory, "data", "valid_utf16.txt");
             string command = string.Format("\"{0}\" \"{1}\" \"{2}\"", this.dictText.Text, str, this.outputFilePath);
             this.exeCommand(command);
         }
@@ -90,7 +90,7 @@ namespace CocoDictBuilder
             this.appendToConsole("生成词库执行中...");
             try
             {
-                ProcessStartInfo processStartInfo = new ProcessStartInfo(Environment.CurrentDirectory + "\\bin\\builder.exe");
+                ProcessStartInfo processStartInfo = new ProcessStartInfo(Path.Combine(Environment.CurrentDirectory, "bin", "builder.exe"));
                 processStartInfo.Arguments = command;
                 processStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 using (Process process = new Process())
