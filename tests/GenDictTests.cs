@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using CocoDictBuilder;
 using Xunit;
 namespace CocoDictBuilder.Tests
 {
