@@ -38,20 +38,16 @@ namespace CocoDictBuilder.Tests
             this.form.Controls["dictText"].Text = dict;
             this.form.Controls["outputText"].Text = outputFolder;
             ((Button)this.form.Controls["genDictBtn"]).PerformClick();
-            string console = this.WaitForConsole("wrote ");
-            Assert.StartsWith("生成词库执行中...", console);
-            Assert.Contains("read 2 entries, kept 2", console);
-            return console;
-        }
-
-        private string WaitForConsole(string lastLine)
-        {
+            // the builder's lines reach the console through BeginInvoke: pump until its last one, within a bound
             DateTime end = DateTime.Now.AddSeconds(20);
-            while (!this.form.Controls["consoleText"].Text.Contains(lastLine) && DateTime.Now < end)
+            while (!this.form.Controls["consoleText"].Text.Contains("wrote ") && DateTime.Now < end)
             {
                 Application.DoEvents();
             }
-            return this.form.Controls["consoleText"].Text;
+            string console = this.form.Controls["consoleText"].Text;
+            Assert.StartsWith("生成词库执行中...", console);
+            Assert.Contains("read 2 entries, kept 2", console);
+            return console;
         }
 
         [Fact]
