@@ -66,8 +66,8 @@ namespace CocoDictBuilder.Tests
             Assert.True(File.Exists(Path.Combine(this.workDir, "词库.dat")));
         }
 
-        [Fact]
-        public void AsksForADictionaryFileAndRunsNothingWithoutOne()
+        // Presses 生成词库 and closes the 提示 box that it shows; returns the box's message.
+        private string GenerateAndCloseTheMessage()
         {
             string shown = null;
             Timer timer = new Timer { Interval = 200 };
@@ -86,8 +86,25 @@ namespace CocoDictBuilder.Tests
             timer.Start();
             ((Button)this.form.Controls["genDictBtn"]).PerformClick();
             timer.Dispose();
-            Assert.Equal("请选择词库文件！", shown);
+            return shown;
+        }
+
+        [Fact]
+        public void AsksForADictionaryFileAndRunsNothingWithoutOne()
+        {
+            Assert.Equal("请选择词库文件！", this.GenerateAndCloseTheMessage());
             Assert.Equal("", this.form.Controls["consoleText"].Text);
+        }
+
+        [Fact]
+        public void LeavesADatDictionaryUntouchedWhenTheOutputWouldOverwriteIt()
+        {
+            string dict = Path.Combine(this.workDir, "词库.dat");
+            File.WriteAllLines(dict, new[] { "中国 100 zhong guo", "龘 1 da" }, Encoding.Unicode);
+            this.form.Controls["dictText"].Text = dict;
+            Assert.Equal("输出文件不能与词库文件相同，请选择其他输出目录！", this.GenerateAndCloseTheMessage());
+            Assert.Equal("", this.form.Controls["consoleText"].Text);
+            Assert.Equal(new[] { "中国 100 zhong guo", "龘 1 da" }, File.ReadAllLines(dict, Encoding.Unicode));
         }
     }
 }

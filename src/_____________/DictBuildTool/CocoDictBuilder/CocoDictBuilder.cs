@@ -29,6 +29,7 @@ namespace CocoDictBuilder
             openFileDialog.Multiselect = false;
             openFileDialog.Title = "请选择词库文件";
             openFileDialog.Filter = "词库文件(*.txt,*.dat)|*.txt;*.dat";
+            openFileDialog.RestoreDirectory = true;
             if (this.lastDictPath != null && this.lastDictPath.Length > 0)
             {
                 openFileDialog.InitialDirectory = this.lastDictPath;
@@ -79,6 +80,11 @@ namespace CocoDictBuilder
             else
             {
                 this.outputFilePath = Path.Combine(this.outputText.Text, fileNameWithoutExtension);
+            }
+            if (string.Equals(Path.GetFullPath(this.outputFilePath), Path.GetFullPath(this.dictText.Text), StringComparison.OrdinalIgnoreCase))
+            {
+                MessageBox.Show(this, "输出文件不能与词库文件相同，请选择其他输出目录！", "提示");
+                return;
             }
             string str = Path.Combine(Environment.CurrentDirectory, "data", "valid_utf16.txt");
             string command = string.Format("\"{0}\" \"{1}\" \"{2}\"", this.dictText.Text, str, this.outputFilePath);
