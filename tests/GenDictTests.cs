@@ -20,7 +20,7 @@ namespace CocoDictBuilder.Tests
             string testDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
             string configuration = Path.GetFileName(Path.GetDirectoryName(testDir));
             Environment.CurrentDirectory = Path.GetFullPath(Path.Combine(testDir, "..", "..", "..", "..",
-                "src", "_____________", "DictBuildTool", "CocoDictBuilder", "bin", configuration, "net48"));
+                "src", "CocoDictBuilder", "bin", configuration, "net48"));
             Directory.CreateDirectory(this.workDir);
             this.form.Show();
         }
