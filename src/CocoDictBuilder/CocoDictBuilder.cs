@@ -71,23 +71,23 @@ namespace CocoDictBuilder
                 MessageBox.Show(this, "请选择词库文件！", "提示");
                 return;
             }
-            string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(this.dictText.Text);
-            fileNameWithoutExtension += ".dat";
+            string outputFileName = Path.GetFileNameWithoutExtension(this.dictText.Text);
+            outputFileName += ".dat";
             if (string.IsNullOrEmpty(this.outputText.Text))
             {
-                this.outputFilePath = Path.Combine(Path.GetDirectoryName(this.dictText.Text), fileNameWithoutExtension);
+                this.outputFilePath = Path.Combine(Path.GetDirectoryName(this.dictText.Text), outputFileName);
             }
             else
             {
-                this.outputFilePath = Path.Combine(this.outputText.Text, fileNameWithoutExtension);
+                this.outputFilePath = Path.Combine(this.outputText.Text, outputFileName);
             }
             if (string.Equals(Path.GetFullPath(this.outputFilePath), Path.GetFullPath(this.dictText.Text), StringComparison.OrdinalIgnoreCase))
             {
                 MessageBox.Show(this, "输出文件不能与词库文件相同，请选择其他输出目录！", "提示");
                 return;
             }
-            string str = Path.Combine(Environment.CurrentDirectory, "data", "valid_utf16.txt");
-            string command = string.Format("\"{0}\" \"{1}\" \"{2}\"", this.dictText.Text, str, this.outputFilePath);
+            string validCharsPath = Path.Combine(Environment.CurrentDirectory, "data", "valid_utf16.txt");
+            string command = string.Format("\"{0}\" \"{1}\" \"{2}\"", this.dictText.Text, validCharsPath, this.outputFilePath);
             this.exeCommand(command);
         }
 
