@@ -131,11 +131,9 @@ namespace CocoDictBuilder
         {
             if (e != null && e.Data != null)
             {
-                string text = e.Data.ToString();
-                SetTextCallBack method = new SetTextCallBack(this.appendToConsole);
-                base.BeginInvoke(method, new object[]
+                base.BeginInvoke(new SetTextCallBack(this.appendToConsole), new object[]
                 {
-                    text
+                    e.Data
                 });
             }
         }
